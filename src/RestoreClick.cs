@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class RestoreClick : MonoBehaviour {
+
+	void OnClick(){
+		Debug.Log("RestoreClick OnClick");
+	}
+	
+	
+}
