@@ -65,13 +65,16 @@ public class Scene {
 	}
 
 	public bool Shown (string name) {
-		GameObject gameObject = m_Objects.Find(o => o.name == name);
+		return Shown(m_Objects.Find(o => o.name == name));
+	}
+
+	private bool Shown (GameObject gameObject) {
 		GameObject parent;
 		return gameObject.activeSelf && (!m_Parents.TryGetValue(gameObject, out parent) || parent.activeSelf);
 	}
 
 	public string Describe () {
-		List<string> shown = m_Objects.FindAll(o => Shown(o.name)).ConvertAll(o => o.name);
+		List<string> shown = m_Objects.FindAll(Shown).ConvertAll(o => o.name);
 		return "Shown: " + string.Join(" ", shown) + "\nTime scale: " + Time.timeScale;
 	}
 
